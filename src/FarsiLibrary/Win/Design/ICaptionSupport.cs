@@ -1,0 +1,10 @@
+namespace FarsiLibrary.Win.Design
+{
+    public interface ICaptionSupport
+    {
+        string Caption
+        {
+            get;
+        }
+    }
+}

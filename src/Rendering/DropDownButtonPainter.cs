@@ -1,0 +1,81 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Rendering
+{
+	internal class DropDownButtonPainter
+	{
+		private Rectangle bounds;
+
+		private bool selected;
+
+		private ToolStripProfessionalRenderer renderer;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool IsSelected()
+		{
+			bool result = this.selected;
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void SetSelected(bool value)
+		{
+			this.selected = value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Rectangle GetBounds()
+		{
+			Rectangle result = this.bounds;
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void SetBounds(Rectangle value)
+		{
+			this.bounds = value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal DropDownButtonPainter(ToolStripProfessionalRenderer renderer)
+		{
+			this.bounds = Rectangle.Empty;
+			this.selected = false;
+			this.renderer = renderer;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Paint(Graphics e)
+		{
+			if (this.selected)
+			{
+				Color buttonSelectedHighlight = this.renderer.ColorTable.ButtonSelectedHighlight;
+				using (SolidBrush brush = new SolidBrush(buttonSelectedHighlight))
+				{
+					e.FillRectangle(brush, this.bounds);
+				}
+				Rectangle rectangle = this.bounds;
+				rectangle.Width--;
+				rectangle.Height--;
+				e.DrawRectangle(SystemPens.Highlight, rectangle);
+			}
+			SmoothingMode smoothingMode = e.SmoothingMode;
+			e.SmoothingMode = SmoothingMode.Default;
+			using (Pen pen = new Pen(Color.Black))
+			{
+				pen.Width = 2f;
+				e.DrawLine(pen, new Point(this.bounds.Left + this.bounds.Width / 3 - 2, this.bounds.Height / 2 - 1), new Point(this.bounds.Right - this.bounds.Width / 3, this.bounds.Height / 2 - 1));
+			}
+			e.FillPolygon(Brushes.Black, new Point[]
+			{
+				new Point(this.bounds.Left + this.bounds.Width / 3 - 2, this.bounds.Height / 2 + 2),
+				new Point(this.bounds.Right - this.bounds.Width / 3, this.bounds.Height / 2 + 2),
+				new Point(this.bounds.Left + this.bounds.Width / 2 - 1, this.bounds.Bottom - 4)
+			});
+			e.SmoothingMode = smoothingMode;
+		}
+	}
+}
