@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Web;
 using System.Windows.Forms;
-using PrinoVex.Outlook2k7;
 using System.Drawing.Text;
 using System.Drawing.Design;
 

@@ -294,6 +294,8 @@ namespace PrinoVex.Gadgets
             }
             this.lbl_lastPage.Text = _intTotalPages.ToString();
             _intCurrentPage = 0;
+            linkPreviousPage.Enabled = linkLabel_gotoPage.Enabled = false;
+            linkNextPage.Enabled = linkLastPage.Enabled = true;
             DrawPaging();
             }
         }

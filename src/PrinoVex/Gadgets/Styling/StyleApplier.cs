@@ -7,7 +7,7 @@ namespace PrinoVex.Gadgets.Styling
 	using System.Windows.Forms;
 	using System.Xml.Serialization;
 	using PrinoVex.Gadgets.Windows.Forms.StylesSheet;
-    using f7AqjNQHDqfHaiLQr4;
+    using PropertyPathBinding;
 
     //#########################################
     #region 'StyleSheet class'
@@ -128,7 +128,7 @@ namespace PrinoVex.Gadgets.Styling
                         if (null == property.Value)
                             throw new StylesSheetException(StylesSheetException.ExceptionType.PropertyValueTagNotFound, styleName, string.Empty, property.Name, string.Empty);
 
-                        p.hc(styleName, control, property.Name, property.Value);
+                        p.ApplyPropertyValue(styleName, control, property.Name, property.Value);
                     }
                 }
             }

@@ -71,4 +71,29 @@ namespace PrinoVex.Gadgets.Windows.Forms.StylesSheet
     }
 
     #endregion
+
+    #region 'Property'
+
+    [Serializable]
+    public class Property
+    {
+        private string m_name;
+        private string m_value;
+
+        [XmlAttribute("Name")]
+        public string Name
+        {
+            get { return m_name; }
+            set { m_name = value; }
+        }
+
+        [XmlAttribute("Value")]
+        public string Value
+        {
+            get { return m_value; }
+            set { m_value = value; }
+        }
+    }
+
+    #endregion
 }

@@ -1,0 +1,73 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace PrinoVex.Tests
+{
+    // Reaches the designer's private controls and raises their events as a user's click would.
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static void Click(Control control)
+        {
+            LinkLabel link = control as LinkLabel;
+            if (link != null)
+                Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0], MouseButtons.Left));
+            else
+                Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        public static void MouseClick(Control control)
+        {
+            Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            MethodInfo m = null;
+            for (Type t = control.GetType(); m == null; t = t.BaseType)
+                m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            m.Invoke(control, new object[] { e });
+        }
+
+        // Runs action while answering every modal dialog it opens (MessageBox, ShowDialog) with
+        // the given button; returns the texts of the dialogs that were answered.
+        public static string[] AnsweringDialogs(Action action, DialogResult answer = DialogResult.OK)
+        {
+            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        seen.Add(form.Text + ": " + Texts(form));
+                        form.DialogResult = answer;
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+            return seen.ToArray();
+        }
+
+        private static string Texts(Control control)
+        {
+            string text = "";
+            foreach (Control child in control.Controls)
+                text += child.Text + " " + Texts(child);
+            return text;
+        }
+    }
+}
