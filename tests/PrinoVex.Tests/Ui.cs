@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace PrinoVex.Tests
@@ -26,6 +25,7 @@ namespace PrinoVex.Tests
 
         public static void MouseClick(Control control)
         {
+            Raise(control, "OnClick", EventArgs.Empty);
             Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
         }
 
@@ -62,9 +62,13 @@ namespace PrinoVex.Tests
             return seen.ToArray();
         }
 
+        // Mono's message box draws its text from a field of its own, not from a child control.
         private static string Texts(Control control)
         {
             string text = "";
+            foreach (FieldInfo field in control.GetType().GetFields(Any | BindingFlags.DeclaredOnly))
+                if (field.FieldType == typeof(string))
+                    text += field.GetValue(control) + " ";
             foreach (Control child in control.Controls)
                 text += child.Text + " " + Texts(child);
             return text;
