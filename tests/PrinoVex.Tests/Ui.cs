@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -38,11 +39,12 @@ namespace PrinoVex.Tests
         }
 
         // Runs action while answering every modal dialog it opens (MessageBox, ShowDialog) with
-        // the given button; returns the texts of the dialogs that were answered.
-        public static string[] AnsweringDialogs(Action action, DialogResult answer = DialogResult.OK)
+        // the given button, after beforeClosing has seen it; waits for at least the expected
+        // number of dialogs and returns their texts.
+        public static string[] AnsweringDialogs(Action action, DialogResult answer = DialogResult.OK, int expected = 0, Action<Form> beforeClosing = null)
         {
-            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
@@ -50,6 +52,8 @@ namespace PrinoVex.Tests
                     if (form.Modal)
                     {
                         seen.Add(form.Text + ": " + Texts(form));
+                        if (beforeClosing != null)
+                            beforeClosing(form);
                         form.DialogResult = answer;
                         form.Close();
                         return;
@@ -57,7 +61,12 @@ namespace PrinoVex.Tests
                 }
             };
             timer.Start();
-            try { action(); }
+            try
+            {
+                action();
+                for (DateTime end = DateTime.Now.AddSeconds(30); seen.Count < expected && DateTime.Now < end; )
+                    Application.DoEvents();
+            }
             finally { timer.Stop(); }
             return seen.ToArray();
         }
