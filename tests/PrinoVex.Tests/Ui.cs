@@ -30,6 +30,11 @@ namespace PrinoVex.Tests
             Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
         }
 
+        public static void MouseUp(Control control, System.Drawing.Point at)
+        {
+            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+        }
+
         private static void Raise(Control control, string method, EventArgs e)
         {
             MethodInfo m = null;

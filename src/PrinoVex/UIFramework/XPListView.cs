@@ -45,3 +45,10 @@ namespace PrinoVex.UIFramework
 		public bool m_bStopExport;
 	}
 }
+
+namespace PrinoVex.UIFramework
+{
+	public class XPListViewItem : ListViewItem
+	{
+	}
+}
