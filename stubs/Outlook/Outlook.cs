@@ -6,6 +6,7 @@
  * item in its folder, and each file one of that mail's attachments. Such a file is made with any
  * zip tool, for example: cd mailbox && zip -r ../mailbox.pst Inbox
  */
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -45,11 +46,16 @@ namespace Microsoft.Office.Interop.Outlook
                         continue;
                     MAPIFolder folder = root;
                     for (int i = 0; i < parts.Length - 2; i++)
-                        folder = folder.Folders.Named(parts[i]);
+                    {
+                        string name = parts[i];
+                        folder = folder.Folders.FindOrAdd(f => f.Name == name, () => new MAPIFolder(name));
+                    }
+                    string subject = parts[parts.Length - 2];
+                    MailItem mail = (MailItem)folder.Items.FindOrAdd(m => ((MailItem)m).Subject == subject, () => new MailItem(subject));
                     MemoryStream data = new MemoryStream();
                     using (Stream stream = entry.Open())
                         stream.CopyTo(data);
-                    folder.Items.MailWithSubject(parts[parts.Length - 2]).Attachments.Add(new Attachment(entry.Name, data.ToArray()));
+                    mail.Attachments.Add(new Attachment(entry.Name, data.ToArray()));
                 }
             }
             m_folders.Add(root);
@@ -62,7 +68,7 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     // Outlook's collections count their items from 1.
-    public class OutlookCollection<T> : IEnumerable
+    public class OutlookCollection<T> : IEnumerable where T : class
     {
         protected readonly List<T> m_items = new List<T>();
 
@@ -81,6 +87,14 @@ namespace Microsoft.Office.Interop.Outlook
             m_items.Add(item);
         }
 
+        internal T FindOrAdd(Predicate<T> match, Func<T> create)
+        {
+            T item = m_items.Find(match);
+            if (item == null)
+                m_items.Add(item = create());
+            return item;
+        }
+
         internal void Remove(T item)
         {
             m_items.Remove(item);
@@ -94,24 +108,10 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Folders : OutlookCollection<MAPIFolder>
     {
-        internal MAPIFolder Named(string name)
-        {
-            MAPIFolder folder = m_items.Find(f => f.Name == name);
-            if (folder == null)
-                Add(folder = new MAPIFolder(name));
-            return folder;
-        }
     }
 
     public class Items : OutlookCollection<object>
     {
-        internal MailItem MailWithSubject(string subject)
-        {
-            MailItem mail = (MailItem)m_items.Find(m => ((MailItem)m).Subject == subject);
-            if (mail == null)
-                Add(mail = new MailItem(subject));
-            return mail;
-        }
     }
 
     public class Attachments : OutlookCollection<Attachment>

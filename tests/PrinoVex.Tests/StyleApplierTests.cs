@@ -2,6 +2,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using PrinoVex.Gadgets.Styling;
+using PrinoVex.Gadgets.Windows.Forms.StylesSheet;
+using PropertyPathBinding;
 using Xunit;
 
 namespace PrinoVex.Tests
@@ -43,6 +45,21 @@ namespace PrinoVex.Tests
             applier.ApplyStyle(label, "Broken");
             Assert.Equal(Color.Blue, label.ForeColor);
             Assert.Equal(Color.RoyalBlue, label.BackColor);
+        }
+
+        [Theory]
+        [InlineData("Controls]0[.Text", "IndexedPropertyNotCorrectlyDefined")]
+        [InlineData("Controls[x].Text", "IndexedPropertyNotCorrectlyDefined")]
+        [InlineData("Name[0].Length", "IndexedPropertyNotCorrectlyDefined")]
+        [InlineData("Nothing[0].Text", "PropertyNotFound")]
+        [InlineData("Controls[0].Nothing", "PropertyNotFound")]
+        public void PropertyApplierTellsWhatIsWrongWithAPath(string path, string fault)
+        {
+            Panel panel = new Panel { Name = "panel" };
+            panel.Controls.Add(new Label());
+            StylesSheetException exception = Assert.Throws<StylesSheetException>(() => new PropertyApplier().ApplyPropertyValue("style", panel, path, "x"));
+            Assert.Contains(fault, exception.Message);
+            Assert.Contains(path, exception.Message);
         }
     }
 }
