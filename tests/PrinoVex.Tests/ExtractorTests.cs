@@ -175,4 +175,26 @@ namespace PrinoVex.Tests
             Assert.Equal(closed, m_main.IsDisposed);
         }
     }
+
+    public class ProgramTests
+    {
+        [Fact]
+        public void StartShowsTheSplashThenTheMainWindowWithTheExtractScreen()
+        {
+            string seen = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                MainForm main = Application.OpenForms[Application.OpenForms.Count - 1] as MainForm;
+                if (main == null)
+                    return;
+                seen = Application.OpenForms.Count + " " + main.pnl_body.Controls[0].GetType().Name;
+                main.Close();
+            };
+            timer.Start();
+            typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+            timer.Stop();
+            Assert.Equal("1 ExtractUserControl", seen);
+        }
+    }
 }
