@@ -283,7 +283,7 @@ namespace CollapsiblePanels
         }
         void CollapsiblePanel_Resize(object sender, EventArgs e)
         {
-            if (Height % 2 != 0)
+            if (Dock != DockStyle.Fill && Height % 2 != 0)
                 Height = Height + 1;
         }
         void CollapsiblePanel_Load(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -7,7 +8,7 @@ using Xunit;
 
 namespace PrinoVex.Tests
 {
-    public class CheatSheetHelpTests
+    public class CheatSheetHelpTests : IDisposable
     {
         private static string Contents(string xml)
         {
@@ -16,15 +17,61 @@ namespace PrinoVex.Tests
             return path;
         }
 
+        private const string TwoEntries = "<Contents>" +
+            "<Panel><Header>Getting started</Header><Page>/HtmlPages/start.html</Page><PlusMinus>False</PlusMinus><Height>60</Height></Panel>" +
+            "<Panel><Header>Extracting</Header><Page>/HtmlPages/extract.html</Page><PlusMinus>True</PlusMinus><Height>40</Height></Panel>" +
+            "</Contents>";
+        private const string OneEntry = "<Contents><Panel><Header>Getting started</Header><Page>/HtmlPages/start.html</Page><PlusMinus>True</PlusMinus><Height>60</Height></Panel></Contents>";
+
+        private Form m_form;
+        private DateTime m_deadline;
+        private bool m_stuck;
+
+        public void Dispose()
+        {
+            if (m_form != null)
+                m_form.Dispose();
+        }
+
+        // Shows the help docked Right in a form, as the example holds it, and pumps its messages.
+        private CheatSheetHelp ShowInForm(int height, string contentsXml)
+        {
+            Form form = m_form = new Form { ClientSize = new Size(1000, height) };
+            Panel right = new Panel { Dock = DockStyle.Right, Width = 280 };
+            CheatSheetHelp help = new CheatSheetHelp();
+            right.Controls.Add(help);
+            help.ContentsXMLPath = Contents(contentsXml);
+            form.Controls.Add(right);
+            foreach (Panel holder in new[] { Ui.Field<Panel>(help, "pnl_Help"), Ui.Field<Panel>(help, "pnl_support") })
+                foreach (Control panel in holder.Controls)
+                    panel.Resize += Watchdog;
+            Pump(form.Show);
+            return help;
+        }
+
+        private void Pump(Action action)
+        {
+            m_deadline = DateTime.Now.AddSeconds(5);
+            action();
+            for (int i = 0; i < 5; i++)
+                Application.DoEvents();
+        }
+
+        // A panel still resizing after the deadline is caught in a layout loop: undocked, it lets the test end.
+        private void Watchdog(object sender, EventArgs e)
+        {
+            if (DateTime.Now < m_deadline)
+                return;
+            m_stuck = true;
+            ((Control)sender).Dock = DockStyle.None;
+        }
+
         [Fact]
         public void BuildsSupportAndHelpPanelsFromTheContentsXml()
         {
-            CheatSheetHelp help = new CheatSheetHelp();
-            help.ContentsXMLPath = Contents("<Contents>" +
-                "<Panel><Header>Getting started</Header><Page>/HtmlPages/start.html</Page><PlusMinus>False</PlusMinus><Height>60</Height></Panel>" +
-                "<Panel><Header>Extracting</Header><Page>/HtmlPages/extract.html</Page><PlusMinus>True</PlusMinus><Height>40</Height></Panel>" +
-                "</Contents>");
+            CheatSheetHelp help = ShowInForm(720, TwoEntries);
 
+            Assert.False(m_stuck);
             CollapsiblePanel support = (CollapsiblePanel)Ui.Field<Panel>(help, "pnl_support").Controls[0];
             Assert.Equal("24X7 Online Support", support.headerLabel.Text);
             Control.ControlCollection panels = Ui.Field<Panel>(help, "pnl_Help").Controls;
@@ -32,6 +79,8 @@ namespace PrinoVex.Tests
             CollapsiblePanel extracting = (CollapsiblePanel)panels[0], started = (CollapsiblePanel)panels[1];
             Assert.Equal("Extracting", extracting.headerLabel.Text);
             Assert.Equal("Getting started", started.headerLabel.Text);
+            Assert.Equal(started.Bottom, extracting.Top);
+            Assert.True(started.Height > extracting.Height);
             Assert.False(started.plusMinusPicture.Visible);
             Assert.True(extracting.plusMinusPicture.Visible);
             Assert.IsType<WebBrowser>(extracting.contentPanel.Controls[0]);
@@ -40,6 +89,14 @@ namespace PrinoVex.Tests
             WebBrowser browser = (WebBrowser)started.contentPanel.Controls[0];
             Assert.Single(started.contentPanel.Controls);
             Assert.NotSame(browser, extracting.contentPanel.Controls[0]);
+        }
+
+        [Fact]
+        public void GoesIdleAtAnOddHeight()
+        {
+            ShowInForm(306, OneEntry);
+
+            Assert.False(m_stuck);
         }
 
         [Fact]
@@ -57,19 +114,22 @@ namespace PrinoVex.Tests
         }
 
         [Fact]
-        public void PlusMinusPictureCollapsesAndExpandsThePanel()
+        public void PlusMinusPictureCollapsesAndExpandsAHelpPanel()
         {
-            CollapsiblePanel panel = new CollapsiblePanel();
-            panel.Height = 148;
+            CheatSheetHelp help = ShowInForm(720, OneEntry);
+            CollapsiblePanel panel = (CollapsiblePanel)Ui.Field<Panel>(help, "pnl_Help").Controls[0];
+            int expandedHeight = panel.Height;
             Image expanded = panel.plusMinusPicture.Image;
 
-            Ui.Click(panel.plusMinusPicture);
-            Assert.Equal(28, panel.Height);
+            Pump(() => Ui.Click(panel.plusMinusPicture));
+            Assert.False(m_stuck);
+            Assert.Equal(Ui.Field<Button>(panel, "headerButton").Height, panel.Height);
             Image collapsed = panel.plusMinusPicture.Image;
             Assert.NotSame(expanded, collapsed);
 
-            Ui.Click(panel.plusMinusPicture);
-            Assert.Equal(148, panel.Height);
+            int reopenedHeight = 0;
+            Pump(() => { Ui.Click(panel.plusMinusPicture); reopenedHeight = panel.Height; });
+            Assert.Equal(expandedHeight, reopenedHeight);
             Assert.NotSame(collapsed, panel.plusMinusPicture.Image);
         }
     }

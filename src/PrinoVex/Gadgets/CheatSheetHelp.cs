@@ -190,7 +190,6 @@ namespace PrinoVex.Gadgets
             helpPanel.contentPanel.Controls.Add(br);
 
             helpPanel.contentPanel.Dock = DockStyle.Fill;
-            helpPanel.Dock = DockStyle.Fill;
             pnl_Help.Controls.Add(helpPanel);
             Refresh();
         }//End of AddHelppanel()
