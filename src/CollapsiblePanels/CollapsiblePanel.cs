@@ -35,7 +35,7 @@ namespace CollapsiblePanels
 
         public string GetHeaderText()
         {
-            return headerButton.Text.Trim();
+            return headerLabel.Text.Trim();
         }
         public void SetHeaderText(string c)
         {

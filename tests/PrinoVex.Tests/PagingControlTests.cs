@@ -69,6 +69,41 @@ namespace PrinoVex.Tests
             Assert.True(Enabled(paging, "linkNextPage"));
             Ui.Click(Ui.Field<LinkLabel>(paging, "linkLastPage"));
             Assert.Equal("6/6 rows 1", Page(paging));
+
+            // Each search filters all the records: row 2 and row 20 to row 22, then none, then all.
+            Search(paging, "row 2");
+            Assert.Equal("1/2 rows 2", Page(paging));
+            Search(paging, "zzz");
+            Assert.Equal("0/0 rows 0", Page(paging));
+            Assert.False(Enabled(paging, "linkNextPage"));
+            Assert.False(Enabled(paging, "linkLastPage"));
+            Search(paging, "");
+            Assert.Equal("1/12 rows 2", Page(paging));
+        }
+
+        private static void Search(PagingControl paging, string text)
+        {
+            Ui.Field<TextBox>(paging, "tbox_PagingSearch").Text = text;
+            Ui.Click(Ui.Field<Button>(paging, "btnPagingSearch"));
+        }
+
+        [Fact]
+        public void HideAllControlsHidesTheSearchAndPagingOnlyWhenTrue()
+        {
+            using (Form form = new Form())
+            {
+                PagingControl paging = new PagingControl(Table(23), 10);
+                form.Controls.Add(paging);
+                form.Show();
+                paging.HideAllControls = false;
+                Assert.True(Ui.Field<TextBox>(paging, "tbox_PagingSearch").Visible);
+                Assert.True(Ui.Field<LinkLabel>(paging, "linkNextPage").Visible);
+
+                paging.SearchPanel = false;
+                paging.HideAllControls = true;
+                Assert.False(Ui.Field<TextBox>(paging, "tbox_PagingSearch").Visible);
+                Assert.False(Ui.Field<LinkLabel>(paging, "linkNextPage").Visible);
+            }
         }
 
         [Fact]

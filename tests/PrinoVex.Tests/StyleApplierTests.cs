@@ -45,6 +45,13 @@ namespace PrinoVex.Tests
             applier.ApplyStyle(label, "Broken");
             Assert.Equal(Color.Blue, label.ForeColor);
             Assert.Equal(Color.RoyalBlue, label.BackColor);
+
+            // Back on the default sheet, the named sheet's styles no longer apply.
+            StyleApplier.SetStylesSheet("default");
+            applier.LoadStyles();
+            Panel other = new Panel();
+            applier.ApplyStyle(other, "Panel");
+            Assert.NotEqual(Color.Red, other.BackColor);
         }
 
         [Theory]

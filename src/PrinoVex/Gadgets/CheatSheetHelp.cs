@@ -95,7 +95,8 @@ namespace PrinoVex.Gadgets
         {
             set
             {
-                this.Controls.Clear();
+                while (this.Controls.Count > 0)
+                    this.Controls[0].Dispose();
 
                 InitializeComponent();
                 this.Dock=System.Windows.Forms.DockStyle.Fill;
@@ -139,7 +140,7 @@ namespace PrinoVex.Gadgets
                     if (node.ChildNodes.Item(0).ChildNodes.Item(0) != null)
                         strHeaderText = node.ChildNodes.Item(0).ChildNodes.Item(0).Value;
                     if (node.ChildNodes.Item(1).ChildNodes.Item(0) != null)
-                        strUrl = node.ChildNodes.Item(1).InnerXml;
+                        strUrl = node.ChildNodes.Item(1).InnerText;
                     if (node.ChildNodes.Item(2).ChildNodes.Item(0) != null)
                         strIsVisible = node.ChildNodes.Item(2).ChildNodes.Item(0).Value;
                     if (node.ChildNodes.Item(3).ChildNodes.Item(0) != null)
@@ -259,7 +260,7 @@ namespace PrinoVex.Gadgets
                     if (node.ChildNodes.Item(0).ChildNodes.Item(0) != null)
                         _ = node.ChildNodes.Item(0).ChildNodes.Item(0).Value;
                     if (node.ChildNodes.Item(1).ChildNodes.Item(0) != null)
-                        strUrl = node.ChildNodes.Item(1).InnerXml;
+                        strUrl = node.ChildNodes.Item(1).InnerText;
                     if (node.ChildNodes.Item(2).ChildNodes.Item(0) != null)
                         _ = node.ChildNodes.Item(2).ChildNodes.Item(0).Value;
                     if (node.ChildNodes.Item(3).ChildNodes.Item(0) != null)
@@ -282,7 +283,8 @@ namespace PrinoVex.Gadgets
                     br.Dock = DockStyle.Fill;
                     br.ScrollBarsEnabled = false;
 
-                    helpPanel.contentPanel.Controls.Clear();
+                    while (helpPanel.contentPanel.Controls.Count > 0)
+                        helpPanel.contentPanel.Controls[0].Dispose();
                     helpPanel.contentPanel.Controls.Add(br);
                 }//end_of_foreach
             }

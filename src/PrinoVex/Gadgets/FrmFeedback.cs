@@ -56,7 +56,8 @@ namespace PrinoVex.Gadgets
                 Util.LaunchWebsite(m_Website);
                 Util.SendFeedBackMsg(m_ProductName, strBuilder.ToString());
             }
-            catch {
+            catch (Exception exc) {
+                Util.ShowAlert("Feedback", exc.Message);
             }
             finally
             {
@@ -76,6 +77,8 @@ namespace PrinoVex.Gadgets
                 return "Product Crashed.";
             else if (rbtnUnableVerifyAll.Checked == true)
                 return "Not all files recovered.";
+            else if (rbtnOther.Checked == true)
+                return "Other.";
             else
                 return "Not Selected";
         }

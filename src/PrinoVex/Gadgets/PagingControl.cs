@@ -11,6 +11,8 @@ namespace PrinoVex.Gadgets
         #region MemberVariables
 
         private DataTable _dtResult;
+        //all the records, which every search filters
+        private DataTable _dtAllRecords;
         //this is a filtered dataTable
         private DataTable _dtResultFromPaging;
         private int _intPagingSize;
@@ -31,12 +33,9 @@ namespace PrinoVex.Gadgets
             {
                 _bSearchPanel = value;
 
-                if (!_bSearchPanel)
-                {
-                    lbl_SearchPanel.Visible = false;
-                    tbox_PagingSearch.Visible = false;
-                    btnPagingSearch.Visible = false;
-                }
+                lbl_SearchPanel.Visible = _bSearchPanel;
+                tbox_PagingSearch.Visible = _bSearchPanel;
+                btnPagingSearch.Visible = _bSearchPanel;
             }
         }
 
@@ -47,7 +46,7 @@ namespace PrinoVex.Gadgets
             {
                 _hideAllControls = value;
 
-                if (_bSearchPanel)
+                if (_hideAllControls)
                 {
                     SearchPanel = false;
                     lbl_SearchPanel.Visible = false;
@@ -85,7 +84,7 @@ namespace PrinoVex.Gadgets
             InitializeComponent();
 
             //assigment to local vars
-            _dtResult = recordTable;
+            _dtResult = _dtAllRecords = recordTable;
             _intPagingSize = pagingSize;
             _intTotalRecords = recordTable.Rows.Count;
 
@@ -278,7 +277,7 @@ namespace PrinoVex.Gadgets
             {
                 str = str.Substring(0, str.Length - 2);
             }
-            { DataRow[] rows = _dtResult.Select(str);
+            { DataRow[] rows = _dtAllRecords.Select(str);
             foreach (DataRow row in rows)
                 _dtTemp.ImportRow(row);
 
@@ -295,7 +294,7 @@ namespace PrinoVex.Gadgets
             this.lbl_lastPage.Text = _intTotalPages.ToString();
             _intCurrentPage = 0;
             linkPreviousPage.Enabled = linkLabel_gotoPage.Enabled = false;
-            linkNextPage.Enabled = linkLastPage.Enabled = true;
+            linkNextPage.Enabled = linkLastPage.Enabled = _intTotalPages > 1;
             DrawPaging();
             }
         }

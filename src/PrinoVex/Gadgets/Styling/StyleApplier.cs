@@ -73,13 +73,13 @@ namespace PrinoVex.Gadgets.Styling
                 TextReader textReader;
 
                 //Loaded Style Sheet
+                s_isStylesSheetLoaded = false;
                 if (!GetStylesFilePath().Contains("default"))
                 {
                     s_loadedStylesSheet = new StylesSheetFile();
                     serializer = new XmlSerializer(s_loadedStylesSheet.GetType());
-                    textReader = new StreamReader(GetStylesFilePath());
-                    s_loadedStylesSheet = (StylesSheetFile)serializer.Deserialize(textReader);
-                    textReader.Close();
+                    using (textReader = new StreamReader(GetStylesFilePath()))
+                        s_loadedStylesSheet = (StylesSheetFile)serializer.Deserialize(textReader);
                     s_isStylesSheetLoaded = true;
 
                     s_loadedStyles = new Hashtable();
@@ -93,9 +93,8 @@ namespace PrinoVex.Gadgets.Styling
                 string defaultPath = s_basePath + @"Styles\" + "default" + ".xml";
                 s_defaultStylesSheet = new StylesSheetFile();
                 serializer = new XmlSerializer(s_defaultStylesSheet.GetType());
-                textReader = new StreamReader(defaultPath);
-                s_defaultStylesSheet = (StylesSheetFile)serializer.Deserialize(textReader);
-                textReader.Close();
+                using (textReader = new StreamReader(defaultPath))
+                    s_defaultStylesSheet = (StylesSheetFile)serializer.Deserialize(textReader);
 
                 s_defaultStyles = new Hashtable();
                 foreach (Style defaultStyle in s_defaultStylesSheet.Styles)
