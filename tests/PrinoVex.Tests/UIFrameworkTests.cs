@@ -40,6 +40,15 @@ namespace PrinoVex.Tests
         }
 
         [Fact]
+        public void EachCornerLessPanelKeepsItsOwnBorderColour()
+        {
+            CornerLessPanel red = new CornerLessPanel { BorderColor = Color.Red };
+            CornerLessPanel green = new CornerLessPanel { BorderColor = Color.Green };
+            Assert.Equal(Color.Red, red.BorderColor);
+            Assert.Equal(Color.Green, green.BorderColor);
+        }
+
+        [Fact]
         public void QuickLinkClicksRaiseTheMatchingEvent()
         {
             WelCome welcome = new WelCome();

@@ -16,11 +16,7 @@ namespace PrinoVex.UIFramework
         #region DesignerProperties
 
         // Variables used for designer properties //
-        static Color ms = Color.Black;
-        /// <summary>
-        /// The backing colour ms is static, so one value is shared by every CornerLessPanel; the
-        /// setter rebuilds only this instance's pen.
-        /// </summary>
+        Color ms = Color.Black;
         [Browsable(true)]
         public Color BorderColor
         {
@@ -31,6 +27,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 ms = value;
+                this.penBorder.Dispose();
                 this.penBorder = new Pen(ms, borderThickness);
                 Invalidate();
             }
@@ -119,6 +116,7 @@ namespace PrinoVex.UIFramework
             path.CloseFigure();
 
             this.Region = new Region(path);
+            path.Dispose();
         }
 
         /// <summary>
