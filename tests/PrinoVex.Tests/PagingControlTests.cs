@@ -28,6 +28,12 @@ namespace PrinoVex.Tests
             return Ui.Field<LinkLabel>(paging, link).Enabled;
         }
 
+        private static void Search(PagingControl paging, string text)
+        {
+            Ui.Field<TextBox>(paging, "tbox_PagingSearch").Text = text;
+            Ui.Click(Ui.Field<Button>(paging, "btnPagingSearch"));
+        }
+
         [Fact]
         public void PagesThroughNextPreviousFirstAndLast()
         {
@@ -59,8 +65,7 @@ namespace PrinoVex.Tests
         {
             PagingControl paging = new PagingControl(Table(23), 2);
             Ui.Click(Ui.Field<LinkLabel>(paging, "linkLastPage"));
-            Ui.Field<TextBox>(paging, "tbox_PagingSearch").Text = "row 1";
-            Ui.Click(Ui.Field<Button>(paging, "btnPagingSearch"));
+            Search(paging, "row 1");
 
             // row 1 and row 10 to row 19
             Assert.Equal("1/6 rows 2", Page(paging));
@@ -79,12 +84,6 @@ namespace PrinoVex.Tests
             Assert.False(Enabled(paging, "linkLastPage"));
             Search(paging, "");
             Assert.Equal("1/12 rows 2", Page(paging));
-        }
-
-        private static void Search(PagingControl paging, string text)
-        {
-            Ui.Field<TextBox>(paging, "tbox_PagingSearch").Text = text;
-            Ui.Click(Ui.Field<Button>(paging, "btnPagingSearch"));
         }
 
         [Fact]
@@ -110,8 +109,7 @@ namespace PrinoVex.Tests
         public void SearchTextWithQuoteAndBracketsIsMatchedLiterally()
         {
             PagingControl paging = new PagingControl(Table(23), 10);
-            Ui.Field<TextBox>(paging, "tbox_PagingSearch").Text = "it's [special]";
-            Ui.Click(Ui.Field<Button>(paging, "btnPagingSearch"));
+            Search(paging, "it's [special]");
 
             Assert.Equal("1/1 rows 1", Page(paging));
             Assert.Equal(4, ((DataTable)paging.DataGrid.DataSource).Rows[0]["Number"]);
