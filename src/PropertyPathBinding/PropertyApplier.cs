@@ -26,7 +26,6 @@ namespace PropertyPathBinding
 
         private string propertyValue;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ApplyPropertyValue(string styleName, Control control, string propertyPath, string value)
         {
             this.styleName = styleName;
@@ -47,7 +46,6 @@ namespace PropertyPathBinding
             property.SetValue(obj, this.ConvertValue(property.PropertyType, value), null);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetPropertyName()
         {
             // For "Font.Size" this returns "Size". A path with no dot, such as "BackColor", comes
@@ -59,7 +57,6 @@ namespace PropertyPathBinding
             return array2[array2.Length - 1];
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private object GetTargetObject()
         {
             // The last segment only equals the whole path when the path has no dot, so the control
@@ -82,7 +79,6 @@ namespace PropertyPathBinding
             return objectValue;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private object GetSegmentValue(object source, string segment)
         {
             // -1 marks a segment without an index.
@@ -134,13 +130,11 @@ namespace PropertyPathBinding
             return source;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private object ConvertValue(Type type, string value)
         {
             return RuntimeHelpers.GetObjectValue(TypeDescriptor.GetConverter(type).ConvertFromString(value));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsList(object value)
         {
             bool result = false;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Rendering
@@ -13,33 +12,28 @@ namespace Rendering
 
 		private ToolStripProfessionalRenderer renderer;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool IsSelected()
 		{
 			bool result = this.selected;
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetSelected(bool value)
 		{
 			this.selected = value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Rectangle GetBounds()
 		{
 			Rectangle result = this.bounds;
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetBounds(Rectangle value)
 		{
 			this.bounds = value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal DropDownButtonPainter(ToolStripProfessionalRenderer renderer)
 		{
 			this.bounds = Rectangle.Empty;
@@ -47,7 +41,6 @@ namespace Rendering
 			this.renderer = renderer;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Paint(Graphics e)
 		{
 			if (this.selected)

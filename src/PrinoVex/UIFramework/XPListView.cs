@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
@@ -12,7 +11,6 @@ namespace PrinoVex.UIFramework
 {
 	public class ListViewItemEventArgs : EventArgs
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ListViewItemEventArgs(XPListViewItem item)
 		{
 			this.m_item = new XPListViewItem();
@@ -20,12 +18,10 @@ namespace PrinoVex.UIFramework
 		}
 		public XPListViewItem Item
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.m_item;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.m_item = value;
@@ -36,7 +32,6 @@ namespace PrinoVex.UIFramework
 	
 	public class CancelExportEventArgs : EventArgs
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CancelExportEventArgs()
 		{
 			this.m_bStopExport = true;

@@ -4,7 +4,6 @@ namespace PrinoVex.Gadgets.Properties
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Resources;
-    using System.Runtime.CompilerServices;
 
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0"), DebuggerNonUserCode]
     internal class Resources
@@ -12,7 +11,6 @@ namespace PrinoVex.Gadgets.Properties
         private static ResourceManager resourceMan;
         private static System.Globalization.CultureInfo resourceCulture;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resources()
         {
         }
@@ -20,7 +18,6 @@ namespace PrinoVex.Gadgets.Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static ResourceManager ResourceManager
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))
@@ -35,89 +32,76 @@ namespace PrinoVex.Gadgets.Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static System.Globalization.CultureInfo Culture
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return resourceCulture;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 resourceCulture = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap Back1Image()
         {
             object @object = ResourceManager.GetObject("back1", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap Back3Image()
         {
             object @object = ResourceManager.GetObject("back3", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap HelpHeadImage()
         {
             object @object = ResourceManager.GetObject("helpHead", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap HelpHead1Image()
         {
             object @object = ResourceManager.GetObject("helpHead1", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap LogoImage()
         {
             object @object = ResourceManager.GetObject("logo", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap LogoQuareNorImage()
         {
             object @object = ResourceManager.GetObject("logopcvita", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap QuareNorButtonBack1Image()
         {
             object @object = ResourceManager.GetObject("quarenor_btnBack1", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap QuareNorFormBackImage()
         {
             object @object = ResourceManager.GetObject("quarenor_formBack", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap QuareNorLogoImage()
         {
             object @object = ResourceManager.GetObject("quarenorLogo", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap SectionHeaderImage()
         {
             object @object = ResourceManager.GetObject("sectionheader", resourceCulture);
             return (System.Drawing.Bitmap) @object;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Drawing.Bitmap SupportImage()
         {
             object @object = ResourceManager.GetObject("support", resourceCulture);

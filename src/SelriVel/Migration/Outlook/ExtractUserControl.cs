@@ -6,7 +6,6 @@ namespace SelriVel.Migration.Outlook
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using PrinoVex.Gadgets;
 
     public partial class ExtractUserControl : UserControl
@@ -45,7 +44,6 @@ namespace SelriVel.Migration.Outlook
         public MainForm m_objMainForm;
         private string[] m_fileNames;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -55,7 +53,6 @@ namespace SelriVel.Migration.Outlook
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ExtractUserControl(MainForm objForm)
         {
             this.m_folderHierarchy = true;
@@ -64,7 +61,6 @@ namespace SelriVel.Migration.Outlook
             this.m_objMainForm = objForm;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void update(bool p_isEnable)
         {
             ExtractUserControl.EnableDaisableUI method = new ExtractUserControl.EnableDaisableUI(enableDisableUI);
@@ -72,7 +68,6 @@ namespace SelriVel.Migration.Outlook
             base.Invoke(method, c);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void enableDisableUI(bool p_isEnable)
         {
             try
@@ -96,7 +91,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAddPST_Click(object c, EventArgs e)
         {
             ArrayList list = new ArrayList();
@@ -134,7 +128,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void addToListView(ArrayList p_pstList)
         {
             string text2 = null;
@@ -181,7 +174,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAddFolder_Click(object c, EventArgs e)
         {
             string path = null;
@@ -223,7 +215,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnRemove_Click(object c, EventArgs e)
         {
             try
@@ -257,7 +248,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnRemoveAll_Click(object c, EventArgs e)
         {
             try
@@ -280,7 +270,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBrowse_Click(object c, EventArgs e)
         {
             try
@@ -307,7 +296,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object c, EventArgs e)
         {
             try
@@ -323,7 +311,6 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExtract_Click(object c, EventArgs e)
         {
             if (!Util.IsFullVersion())
@@ -361,18 +348,15 @@ namespace SelriVel.Migration.Outlook
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void closeMainForm()
         {
             this.m_objMainForm.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void disableUI()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbFolderHierarchy_CheckedChanged(object c, EventArgs e)
         {
             this.m_folderHierarchy = true;
@@ -381,7 +365,6 @@ namespace SelriVel.Migration.Outlook
             this.m_hierarchy = "folder";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbSubjectHierarchy_CheckedChanged(object c, EventArgs e)
         {
             this.m_subjectHierarchy = true;
@@ -390,7 +373,6 @@ namespace SelriVel.Migration.Outlook
             this.m_hierarchy = "subject";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbFlat_CheckedChanged(object c, EventArgs e)
         {
             this.m_flat = true;
