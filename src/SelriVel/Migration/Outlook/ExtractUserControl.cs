@@ -63,9 +63,7 @@ namespace SelriVel.Migration.Outlook
 
         public void update(bool p_isEnable)
         {
-            ExtractUserControl.EnableDaisableUI method = new ExtractUserControl.EnableDaisableUI(enableDisableUI);
-            object[] c = new object[] { p_isEnable };
-            base.Invoke(method, c);
+            base.Invoke(new EnableDaisableUI(enableDisableUI), p_isEnable);
         }
 
         public void enableDisableUI(bool p_isEnable)
@@ -91,7 +89,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnAddPST_Click(object c, EventArgs e)
+        private void btnAddPST_Click(object sender, EventArgs e)
         {
             ArrayList list = new ArrayList();
             try
@@ -130,19 +128,17 @@ namespace SelriVel.Migration.Outlook
 
         public void addToListView(ArrayList p_pstList)
         {
-            string text2 = null;
-            bool flag = false;
             try
             {
                 for (int i = 0; i < p_pstList.Count; i++)
                 {
-                    flag = false;
-                    text2 = p_pstList[i].ToString();
-                    ListViewItem value = new ListViewItem(text2);
+                    bool alreadyAdded = false;
+                    string fileName = p_pstList[i].ToString();
+                    ListViewItem newItem = new ListViewItem(fileName);
                     if (this.lstView_pstfiles.Items.Count == 0)
                     {
                         Application.DoEvents();
-                        this.lstView_pstfiles.Items.Add(value);
+                        this.lstView_pstfiles.Items.Add(newItem);
                         this.btnRemove.Enabled = true;
                         this.btnRemoveAll.Enabled = true;
                         this.btnBrowse.Enabled = true;
@@ -152,16 +148,16 @@ namespace SelriVel.Migration.Outlook
                     {
                         foreach (ListViewItem item in this.lstView_pstfiles.Items)
                         {
-                            if (item.Text == text2)
+                            if (item.Text == fileName)
                             {
                                 Application.DoEvents();
-                                Util.ShowAlert("PrinoVex", "PrinoVex Outlook Attachment Extractor v2.0", text2 + "  file is already added in the list.", Choice.OK, IconType.INFORMATION);
-                                flag = true;
+                                Util.ShowAlert("PrinoVex", "PrinoVex Outlook Attachment Extractor v2.0", fileName + "  file is already added in the list.", Choice.OK, IconType.INFORMATION);
+                                alreadyAdded = true;
                             }
                         }
-                        if (!flag)
+                        if (!alreadyAdded)
                         {
-                            this.lstView_pstfiles.Items.Add(value);
+                            this.lstView_pstfiles.Items.Add(newItem);
                             this.lstView_pstfiles.Show();
                             Application.DoEvents();
                         }
@@ -174,38 +170,35 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnAddFolder_Click(object c, EventArgs e)
+        private void btnAddFolder_Click(object sender, EventArgs e)
         {
-            string path = null;
-            System.Collections.ArrayList value = new System.Collections.ArrayList();
+            ArrayList pstFiles = new ArrayList();
             try
             {
                 Application.DoEvents();
-                path = "";
                 this.folderBrowserDialog.SelectedPath = "";
                 this.folderBrowserDialog.ShowNewFolderButton = false;
                 this.folderBrowserDialog.ShowDialog(this);
-                path = this.folderBrowserDialog.SelectedPath;
+                string path = this.folderBrowserDialog.SelectedPath;
                 if (path == "")
                 {
                     return;
                 }
                 else
                 {
-                    DirectoryInfo info = new DirectoryInfo(path);
-                    FileInfo[] infoArray = info.GetFiles("*.pst");
-                    for (int i = 0; i < infoArray.Length; i++)
+                    FileInfo[] files = new DirectoryInfo(path).GetFiles("*.pst");
+                    for (int i = 0; i < files.Length; i++)
                     {
-                        value.Add(infoArray[i].FullName);
+                        pstFiles.Add(files[i].FullName);
                     }
-                    if (value.Count == 0)
+                    if (pstFiles.Count == 0)
                     {
                         Util.ShowAlert("PrinoVex", "PrinoVex Outlook Attachment Extractor v2.0", " " + path + " Folder does not contain any pst files.", Choice.OK, IconType.INFORMATION);
                         return;
                     }
                     else
                     {
-                        this.addToListView(value);
+                        this.addToListView(pstFiles);
                     }
                 }
             }
@@ -215,7 +208,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnRemove_Click(object c, EventArgs e)
+        private void btnRemove_Click(object sender, EventArgs e)
         {
             try
             {
@@ -248,7 +241,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnRemoveAll_Click(object c, EventArgs e)
+        private void btnRemoveAll_Click(object sender, EventArgs e)
         {
             try
             {
@@ -270,7 +263,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnBrowse_Click(object c, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             try
             {
@@ -296,7 +289,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnCancel_Click(object c, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -311,7 +304,7 @@ namespace SelriVel.Migration.Outlook
             }
         }
 
-        private void btnExtract_Click(object c, EventArgs e)
+        private void btnExtract_Click(object sender, EventArgs e)
         {
             if (!Util.IsFullVersion())
             {
@@ -357,7 +350,7 @@ namespace SelriVel.Migration.Outlook
         {
         }
 
-        private void rbFolderHierarchy_CheckedChanged(object c, EventArgs e)
+        private void rbFolderHierarchy_CheckedChanged(object sender, EventArgs e)
         {
             this.m_folderHierarchy = true;
             this.m_subjectHierarchy = false;
@@ -365,7 +358,7 @@ namespace SelriVel.Migration.Outlook
             this.m_hierarchy = "folder";
         }
 
-        private void rbSubjectHierarchy_CheckedChanged(object c, EventArgs e)
+        private void rbSubjectHierarchy_CheckedChanged(object sender, EventArgs e)
         {
             this.m_subjectHierarchy = true;
             this.m_folderHierarchy = false;
@@ -373,7 +366,7 @@ namespace SelriVel.Migration.Outlook
             this.m_hierarchy = "subject";
         }
 
-        private void rbFlat_CheckedChanged(object c, EventArgs e)
+        private void rbFlat_CheckedChanged(object sender, EventArgs e)
         {
             this.m_flat = true;
             this.m_folderHierarchy = false;
