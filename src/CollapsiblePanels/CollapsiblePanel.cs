@@ -37,25 +37,25 @@ namespace CollapsiblePanels
         {
             return headerLabel.Text.Trim();
         }
-        public void SetHeaderText(string c)
+        public void SetHeaderText(string value)
         {
-            headerLabel.Text = c;
+            headerLabel.Text = value;
         }
         public int GetExpandedOffset()
         {
             return _panelHeight;
         }
-        public void SetExpandedOffset(int c)
+        public void SetExpandedOffset(int value)
         {
-            _panelHeight = c;
+            _panelHeight = value;
         }
         public int GetAnimationStep()
         {
             return _speed;
         }
-        public void SetAnimationStep(int c)
+        public void SetAnimationStep(int value)
         {
-            _speed = c;
+            _speed = value;
         }
         public Panel GetContentPanel()
         {
@@ -68,12 +68,12 @@ namespace CollapsiblePanels
             }
             return null;
         }
-        public void SetContentPanel(Panel c)
+        public void SetContentPanel(Panel value)
         {
             try
             {
                 contentPanel.Controls.Clear();
-                contentPanel.Controls.Add(c);
+                contentPanel.Controls.Add(value);
             }
             catch (Exception ex)
             {

@@ -13,7 +13,7 @@ namespace SelriVel.Migration.Outlook
             this.InitializeComponent();
         }
 
-        private void Splash_Load(object c, EventArgs e)
+        private void Splash_Load(object sender, EventArgs e)
         {
         }
 
