@@ -16,19 +16,19 @@ namespace PrinoVex.UIFramework
         #region DesignerProperties
 
         // Variables used for designer properties //
-        Color ms = Color.Black;
+        Color borderColor = Color.Black;
         [Browsable(true)]
         public Color BorderColor
         {
             get
             {
-                return ms;
+                return borderColor;
             }
             set
             {
-                ms = value;
+                borderColor = value;
                 this.penBorder.Dispose();
-                this.penBorder = new Pen(ms, borderThickness);
+                this.penBorder = new Pen(borderColor, borderThickness);
                 Invalidate();
             }
         }
@@ -64,7 +64,7 @@ namespace PrinoVex.UIFramework
         public CornerLessPanel()
              
         {
-            this.penBorder = new Pen(ms, borderThickness);
+            this.penBorder = new Pen(borderColor, borderThickness);
             // Uses whatever Height the panel has at construction time, before the designer sizes
             // it. A later Edge assignment, such as the designer's 2, replaces this value.
             edge = ((this.Height) * 10) / 100; //For reshape panel
