@@ -14,8 +14,7 @@ namespace Rendering
 
 		public bool IsSelected()
 		{
-			bool result = this.selected;
-			return result;
+			return this.selected;
 		}
 
 		public void SetSelected(bool value)
@@ -25,8 +24,7 @@ namespace Rendering
 
 		public Rectangle GetBounds()
 		{
-			Rectangle result = this.bounds;
-			return result;
+			return this.bounds;
 		}
 
 		public void SetBounds(Rectangle value)
@@ -41,34 +39,34 @@ namespace Rendering
 			this.renderer = renderer;
 		}
 
-		public void Paint(Graphics e)
+		public void Paint(Graphics graphics)
 		{
 			if (this.selected)
 			{
 				Color buttonSelectedHighlight = this.renderer.ColorTable.ButtonSelectedHighlight;
 				using (SolidBrush brush = new SolidBrush(buttonSelectedHighlight))
 				{
-					e.FillRectangle(brush, this.bounds);
+					graphics.FillRectangle(brush, this.bounds);
 				}
 				Rectangle rectangle = this.bounds;
 				rectangle.Width--;
 				rectangle.Height--;
-				e.DrawRectangle(SystemPens.Highlight, rectangle);
+				graphics.DrawRectangle(SystemPens.Highlight, rectangle);
 			}
-			SmoothingMode smoothingMode = e.SmoothingMode;
-			e.SmoothingMode = SmoothingMode.Default;
+			SmoothingMode smoothingMode = graphics.SmoothingMode;
+			graphics.SmoothingMode = SmoothingMode.Default;
 			using (Pen pen = new Pen(Color.Black))
 			{
 				pen.Width = 2f;
-				e.DrawLine(pen, new Point(this.bounds.Left + this.bounds.Width / 3 - 2, this.bounds.Height / 2 - 1), new Point(this.bounds.Right - this.bounds.Width / 3, this.bounds.Height / 2 - 1));
+				graphics.DrawLine(pen, new Point(this.bounds.Left + this.bounds.Width / 3 - 2, this.bounds.Height / 2 - 1), new Point(this.bounds.Right - this.bounds.Width / 3, this.bounds.Height / 2 - 1));
 			}
-			e.FillPolygon(Brushes.Black, new Point[]
+			graphics.FillPolygon(Brushes.Black, new Point[]
 			{
 				new Point(this.bounds.Left + this.bounds.Width / 3 - 2, this.bounds.Height / 2 + 2),
 				new Point(this.bounds.Right - this.bounds.Width / 3, this.bounds.Height / 2 + 2),
 				new Point(this.bounds.Left + this.bounds.Width / 2 - 1, this.bounds.Bottom - 4)
 			});
-			e.SmoothingMode = smoothingMode;
+			graphics.SmoothingMode = smoothingMode;
 		}
 	}
 }

@@ -437,8 +437,7 @@ namespace PrinoVex.UIFramework
             base.OnPaint(e);
             if (resizeCount <= 2)
             {
-                Object paintSender = new Object();
-                WelCome_Resize(paintSender, e);
+                WelCome_Resize(this, e);
             }
         }
         public void WelCome_Resize(object sender, EventArgs e)

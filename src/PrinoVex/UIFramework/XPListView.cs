@@ -13,7 +13,6 @@ namespace PrinoVex.UIFramework
 	{
 		public ListViewItemEventArgs(XPListViewItem item)
 		{
-			this.m_item = new XPListViewItem();
 			this.m_item = item;
 		}
 		public XPListViewItem Item
