@@ -22,8 +22,7 @@ namespace PrinoVex.Gadgets.Properties
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager("PrinoVex.Gadgets.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = manager;
+                    resourceMan = new ResourceManager("PrinoVex.Gadgets.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
@@ -44,68 +43,57 @@ namespace PrinoVex.Gadgets.Properties
 
         internal static System.Drawing.Bitmap Back1Image()
         {
-            object @object = ResourceManager.GetObject("back1", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("back1", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap Back3Image()
         {
-            object @object = ResourceManager.GetObject("back3", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("back3", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap HelpHeadImage()
         {
-            object @object = ResourceManager.GetObject("helpHead", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("helpHead", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap HelpHead1Image()
         {
-            object @object = ResourceManager.GetObject("helpHead1", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("helpHead1", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap LogoImage()
         {
-            object @object = ResourceManager.GetObject("logo", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("logo", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap LogoQuareNorImage()
         {
-            object @object = ResourceManager.GetObject("logopcvita", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("logopcvita", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap QuareNorButtonBack1Image()
         {
-            object @object = ResourceManager.GetObject("quarenor_btnBack1", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("quarenor_btnBack1", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap QuareNorFormBackImage()
         {
-            object @object = ResourceManager.GetObject("quarenor_formBack", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("quarenor_formBack", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap QuareNorLogoImage()
         {
-            object @object = ResourceManager.GetObject("quarenorLogo", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("quarenorLogo", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap SectionHeaderImage()
         {
-            object @object = ResourceManager.GetObject("sectionheader", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("sectionheader", resourceCulture);
         }
 
         internal static System.Drawing.Bitmap SupportImage()
         {
-            object @object = ResourceManager.GetObject("support", resourceCulture);
-            return (System.Drawing.Bitmap) @object;
+            return (System.Drawing.Bitmap)ResourceManager.GetObject("support", resourceCulture);
         }        
     }
 }
